@@ -1,0 +1,10 @@
+using System.Data.Entity;
+
+namespace EF_ReuseLinq.Model
+{
+    internal class ProjectsDbContext : System.Data.Entity.DbContext
+    {
+        public DbSet<Project> Projects { get; set; }
+        public DbSet<Subproject> Subprojects { get; set; }
+    }
+}
