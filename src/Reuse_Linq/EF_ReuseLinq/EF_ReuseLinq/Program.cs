@@ -8,6 +8,22 @@ namespace EF_ReuseLinq
 
     class Program
     {
+        static void Main(string[] args)
+        {
+            PopulateDb();
+            using (ProjectsDbContext db = new ProjectsDbContext())
+            {
+                foreach (Subproject sp in db.Projects.Select(GetProjectMainSubprojectSelector()))
+                    Console.WriteLine("Main subproject area: " + sp.Area);
+                foreach (Subproject sp in db.Projects.Select(SwitchSelector(true)))
+                    Console.WriteLine("Largest subproject area: " + sp.Area);
+                foreach (Subproject sp in db.Projects.Select(SwitchSelector(false)))
+                    Console.WriteLine("Smallest subproject area: " + sp.Area);
+                foreach (double area in db.Projects.Select(Utilities.projectAverageEffectiveAreaSelector))
+                    Console.WriteLine("Average effective area: " + area);
+            }
+        }
+
         static Expression<Func<Project, Subproject>> GetProjectMainSubprojectSelector()
         {
             return Utilities.projectMainSubprojSelectorFirstOrDefault;
